@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Gantry.Localization;
+
+public class GantryResource;
