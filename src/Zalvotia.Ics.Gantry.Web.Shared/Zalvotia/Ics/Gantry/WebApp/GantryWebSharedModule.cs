@@ -49,10 +49,10 @@ public class GantryWebSharedModule : AbpModule
 
         Configure<FaceModuleOptions>(options =>
         {
-            var stringLoalizer =
+            var stringLocalizer =
                 context.Services.GetRequiredService<IStringLocalizer<GantryResource>>();
             options.ModuleContributors.Add(
-                new FaceModuleOptionsItem("Gantry", stringLoalizer["Menu:GantryFaceRecord"])
+                new FaceModuleOptionsItem("Gantry", stringLocalizer["Menu:GantryFaceRecord"])
             );
         });
     }
